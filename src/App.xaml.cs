@@ -20,8 +20,8 @@ namespace ObsaTra
                 return;
             }
 
-            Properties.Settings.Default.AppVariant = "STANDARD";
-            Properties.Settings.Default.LoginState = 0;
+            ObsaTra.Properties.Settings.Default.AppVariant = "STANDARD";
+            ObsaTra.Properties.Settings.Default.LoginState = 0;
             base.OnStartup(e);
 
             var splashScreen = new SplashDialog();
