@@ -1,6 +1,5 @@
 using ObsaTra.Dialogs;
 using System;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 namespace ObsaTra
